@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 
-public class Guide : MonoBehaviour
+public class Guide : MonoBehaviour, IDragHandler
 {
     /// <summary>
     /// Index 0 is the normal look, 1 the hover look; needs at least two entries.
@@ -53,7 +53,7 @@ public class Guide : MonoBehaviour
     }
 
     /// <summary>
-    /// Unity only calls this when the class implements IDragHandler.
+    /// The event system calls this while the button is dragged.
     /// </summary>
     public void OnDrag(PointerEventData eventData)
     {
